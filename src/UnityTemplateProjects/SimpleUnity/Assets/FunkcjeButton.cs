@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class Button : MonoBehaviour
+{
+    int x;
+
+    public GameObject button;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        x = Random.Range(1, 9);
+        button.GetComponentInChildren<Text>().text = x.ToString();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
