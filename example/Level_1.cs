@@ -31,7 +31,7 @@ public static class Level_1
             buttons[i] = new GameObject();
             buttons[i].transform.position = new Vector3 { x = i % 10, y = i / 10 };
             new GameObject(buttons[i]).AddComponent<Text>();
-            buttons[i].AddComponent<Button>().button = buttons[i];
+            buttons[i].AddComponent<FunkcjeButton>().button = buttons[i];
             buttons[i].AddComponent<wcisniecieButtona>();
         }
     }
